@@ -25,7 +25,7 @@ namespace MELDADEX.App.ImportUtility.Core.Shared.Setting
             {
                 switch (Mode)
                 {
-                    case EnumMode.Store:
+                    case EnumMode.SingleStore:
                         // The trailing separator makes GetDirectoryName return the whole folder
                         // path: "<cfg>\MELDADEX Store Import Utility\" gives "<cfg>\MELDADEX Store
                         // Import Utility".
