@@ -65,7 +65,7 @@ namespace MELDADEX.App.ImportUtility.Core.Shared.Setting
             if (Mode == EnumMode.Central)
                 return string.Empty;
 
-            var cs = RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.GetValue("database", "value", true);
+            var cs = RHSettingsBase.GetValue("database", "value", true);
             // A missing or blank setting leaves both server and database name empty.
             if (!string.IsNullOrWhiteSpace(cs))
             {
@@ -108,13 +108,13 @@ namespace MELDADEX.App.ImportUtility.Core.Shared.Setting
 
             // Rebuilds the string on every call and also stores it in the shared static, so other
             // readers of RHSettingsBase.ConnectionString see the latest result.
-            RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.ConnectionString = RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.GetConnectionString(serverName, dbName,
-                                                                                                                         RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.Timeout,
-                                                                                                                         RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.UserName,
-                                                                                                                         RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.Password,
-                                                                                                                         RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.UseTrustedConnection.Value,
-                                                                                                                         RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.AppID);
-            return RetailHero.POS.Core.Shared.Helpers.RHSettingsBase.ConnectionString;
+            RHSettingsBase.ConnectionString = RHSettingsBase.GetConnectionString(serverName, dbName,
+                                                                                 RHSettingsBase.Timeout,
+                                                                                 RHSettingsBase.UserName,
+                                                                                 RHSettingsBase.Password,
+                                                                                 RHSettingsBase.UseTrustedConnection.Value,
+                                                                                 RHSettingsBase.AppID);
+            return RHSettingsBase.ConnectionString;
         }
 
         #endregion
